@@ -237,10 +237,10 @@ namespace CS_IFC_RD_Model_export
                 exportPath = GetExportPath();
 
                 string folderPath = exportPath;
-                // The folder is cut at the last occurrence of the looked-up marker string, then
-                // created if it does not exist.
+                // The folder is cut at the last occurrence of the looked-up marker string where it
+                // holds one, else taken whole, then created if it does not exist.
                 int lastFind = exportPath.LastIndexOf(StringResolver.LookupString(13895));
-                folderPath = folderPath.Remove(lastFind);
+                if (lastFind >= 0) { folderPath = folderPath.Remove(lastFind); }
                 if (!Directory.Exists(folderPath))
                 {
                     Directory.CreateDirectory(folderPath);
