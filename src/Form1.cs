@@ -131,12 +131,14 @@ namespace CS_IFC_RD_Model_export
 
         private void btnExport_Click(object sender, EventArgs e)
         {
+            TransformationPlane TP_original = null;
             try
             {
                 Tekla.Structures.Model.WorkPlaneHandler WPH2 = new Tekla.Structures.Model.Model().GetWorkPlaneHandler();
 
-                // The current plane is stored here so it can be set again after the export.
-                TransformationPlane TP_original = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
+                // The current plane is stored here so it can be set again after the export, or
+                // after a failed one.
+                TP_original = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
 
                 //Set the TP to Global
                 bool test2 = Model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane());
@@ -165,6 +167,9 @@ namespace CS_IFC_RD_Model_export
                     this.Model.GetProjectInfo().GetUserProperty("Offset", ref offsetX);
                     this.Model.GetProjectInfo().GetUserProperty("OffsetY", ref offsetY);
                     this.Model.GetProjectInfo().GetUserProperty("OffsetZ", ref offsetZ);
+                    correctOffset = true;
+                    correctOffsetY = true;
+                    correctOffsetZ = true;
                 }
                 else
                 {
@@ -191,10 +196,12 @@ namespace CS_IFC_RD_Model_export
                     else { correctOffsetZ = true; }
                 }
 
-                // When the project-property offsets are used, these flags keep their last values.
-                // Form1_Load sets them true.
+                // With a typed offset that is not a whole number, the original plane is set again
+                // and nothing is exported.
                 if (correctOffset == false || correctOffsetY == false || correctOffsetZ == false)
                 {
+                    Model.GetWorkPlaneHandler().SetCurrentTransformationPlane(TP_original);
+                    Model.CommitChanges();
                     return;
                 }
 
@@ -215,7 +222,7 @@ namespace CS_IFC_RD_Model_export
                 }
                 else
                 {
-                    konS = 1;
+                    konS = 0;
                     konC = 1;
                 }
 
@@ -294,6 +301,13 @@ namespace CS_IFC_RD_Model_export
             }
             catch (Exception exc)
             {
+                // A failure after the plane change does not leave the user's plane replaced.
+                if (TP_original != null)
+                {
+                    Model.GetWorkPlaneHandler().SetCurrentTransformationPlane(TP_original);
+                    Model.CommitChanges();
+                }
+
                 // The selector's exception is recognised by its message text to show the
                 // no-objects message.
                 if (exc.ToString().Contains("nothing selected"))

@@ -157,9 +157,19 @@ namespace CS_IFC_RD_Model_export.Tests
                 Export(form);
                 AssertPlane(new double[] { -100, -200, -300, 1, 0, 0, 0, 1, 0 }, Components(model).Single()["plane"]);
 
+                // A rotation that is no number turns nothing.
+                Get<TextBox>(form, "textBoxRot").Text = "abc";
+                Export(form);
+                AssertPlane(new double[] { -100, -200, -300, 1, 0, 0, 0, 1, 0 }, Components(model)[1]["plane"]);
+
                 Get<TextBox>(form, "textBoxOffsetY").Text = "2.5";
                 Assert.Equal(new[] { "The offset Y must be a whole number." }, Export(form));
-                Assert.Single(Components(model));
+                Assert.Equal(2, Components(model).Count);
+
+                // The failed typed offset does not stop a later export with the project offsets.
+                Get<CheckBox>(form, "checkBoxOffsetPP").Checked = true;
+                Assert.Equal(new[] { "The export is done." }, Export(form));
+                AssertPlane(new double[] { -1000, -500, -200, 1, 0, 0, 0, 1, 0 }, Components(model)[2]["plane"]);
             }
         }
 
@@ -177,9 +187,11 @@ namespace CS_IFC_RD_Model_export.Tests
                 Assert.Single(Components(model));
 
                 File.WriteAllText(Path.Combine(model, "model.txt"), "part 1\n" + ProjectOffsets);
+                File.WriteAllText(Path.Combine(model, "workplane.txt"), "10 20 30 1 0 0 0 1 0");
                 Get<ComboBox>(form, "comboBoxExType").SelectedIndex = 0;
                 Assert.Equal(new[] { "No objects are selected." }, Export(form));
                 Assert.Single(Components(model));
+                AssertPlane(new double[] { 10, 20, 30, 1, 0, 0, 0, 1, 0 }, File.ReadAllText(Path.Combine(model, "workplane.txt")).Trim());
             }
         }
 
