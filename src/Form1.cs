@@ -141,7 +141,7 @@ namespace CS_IFC_RD_Model_export
                 TP_original = Model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
 
                 //Set the TP to Global
-                bool test2 = Model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane());
+                Model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane());
 
                 // The plane change is committed before objects are read, so their coordinates are
                 // global.
