@@ -212,7 +212,6 @@ namespace CS_IFC_RD_Model_export
                 double rot;
                 if (double.TryParse(textBoxRot.Text, out rot) == true)
                 {
-                    double.TryParse(textBoxRot.Text, out rot);
                     // The angle is negated before building the axes. For example, 90 becomes -90,
                     // giving sin -1 and cos 0, so normX is (0, -1, 0) and normY is (1, 0, 0), a
                     // rotation about the global Z axis only.
