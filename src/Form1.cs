@@ -134,7 +134,7 @@ namespace CS_IFC_RD_Model_export
             TransformationPlane TP_original = null;
             try
             {
-                Tekla.Structures.Model.WorkPlaneHandler WPH2 = new Tekla.Structures.Model.Model().GetWorkPlaneHandler();
+                Tekla.Structures.Model.WorkPlaneHandler workPlaneHandler = new Tekla.Structures.Model.Model().GetWorkPlaneHandler();
 
                 // The current plane is stored here so it can be set again after the export, or
                 // after a failed one.
@@ -233,7 +233,7 @@ namespace CS_IFC_RD_Model_export
                 Vector normY = new Vector(-konS * 1, konC, 0);
 
                 TransformationPlane TPRot = new TransformationPlane(originXY, normX, normY);
-                WPH2.SetCurrentTransformationPlane(TPRot);
+                workPlaneHandler.SetCurrentTransformationPlane(TPRot);
 
                 // The rotated plane is committed before the component is inserted, so the export
                 // works in the offset and rotated system.
