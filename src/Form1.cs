@@ -230,7 +230,7 @@ namespace CS_IFC_RD_Model_export
                 // origin at (-1000, -500, 0).
                 Point originXY = new Point(-1 * offsetX, -1 * offsetY, -1 * offsetZ);
                 Vector normX = new Vector(konC, konS, 0);
-                Vector normY = new Vector(-konS * 1, konC, 0);
+                Vector normY = new Vector(-konS, konC, 0);
 
                 TransformationPlane TPRot = new TransformationPlane(originXY, normX, normY);
                 workPlaneHandler.SetCurrentTransformationPlane(TPRot);
