@@ -275,7 +275,7 @@ namespace CS_IFC_RD_Model_export
                     Component cFW = new Component(ci);
 
                     cFW.Name = StringResolver.LookupString(13893);
-                    cFW.Number = -100000;
+                    cFW.Number = BaseComponent.PLUGIN_OBJECT_NUMBER;
 
                     // Attributes from the chosen settings file are loaded first, so the values set
                     // below override them.

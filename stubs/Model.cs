@@ -240,7 +240,13 @@ namespace Tekla.Structures.Model
         }
     }
 
-    public class Component
+    public abstract class BaseComponent
+    {
+        /// <summary>The component number that marks a plug-in.</summary>
+        public const int PLUGIN_OBJECT_NUMBER = -100000;
+    }
+
+    public class Component : BaseComponent
     {
         private readonly ComponentInput input;
         private readonly SortedDictionary<string, string> attributes = new SortedDictionary<string, string>(StringComparer.Ordinal);
