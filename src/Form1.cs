@@ -281,10 +281,9 @@ namespace CS_IFC_RD_Model_export
                     // below override them.
                     cFW.LoadAttributesFromFile(comboBoxPropertyFile.SelectedItem.ToString());
 
-                    string pathCbIFC = textBoxExportPath.Text;
                     // The raw text box value is passed here, not the folder resolved by
                     // GetExportPath.
-                    cFW.SetAttribute("ExportPath", pathCbIFC);
+                    cFW.SetAttribute("ExportPath", textBoxExportPath.Text);
                     cFW.SetAttribute(StringResolver.LookupString(13992), 0);
                     cFW.SetAttribute(StringResolver.LookupString(13990), 2);
 
