@@ -330,14 +330,11 @@ namespace CS_IFC_RD_Model_export
             comboBoxPropertyFile.SelectedItem = @"DorreNixui";
             exportPath = StringResolver.LookupString(13597);
 
-            // Initial offsets and valid flags let an export with project-property offsets go ahead
-            // without typed values.
+            // Initial offsets, kept by an export with project-property offsets where the project
+            // lacks one of the properties. The valid flags are set by each export before use.
             offsetX = -1;
             offsetY = -1;
             offsetZ = -1;
-            correctOffset = true;
-            correctOffsetY = true;
-            correctOffsetZ = true;
             comboBoxExType.SelectedIndex = 0;
         }
 
